@@ -1,0 +1,13 @@
+namespace FineReaderVisualComponents
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Runtime.CompilerServices;
+    using System.Security;
+    
+    /// <summary>
+    /// Same signature as IInputEvents.OnMouseButtonDown, a separate type for another event source.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void IInputEvents_OnMouseButtonDownEventHandler_3([In] MouseButtonEnum MouseButton, [In] int Flags, [In] int X, [In] int Y);
+}
