@@ -53,6 +53,7 @@ namespace ShowPieceLib {
   [ComSourceInterfaces("ShowPieceLib._DShowPieceEvents\0\0")]
   [ComImport]
   public class ShowPieceClass : _DShowPiece, ShowPiece, _DShowPieceEvents_Event {
+    public virtual extern event _DShowPieceEvents_MouseDoubleClickCaptrueEventHandler MouseDoubleClickCaptrue;
     /// <summary>
     /// DispId -552 is the standard OLE dispatch id for AboutBox.
     /// </summary>
