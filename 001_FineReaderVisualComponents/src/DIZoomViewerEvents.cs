@@ -22,7 +22,7 @@ namespace FineReaderVisualComponents {
             [In()] int KeyCode, 
             [In()] int Count, 
             [In()] int Flags, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         /// <summary>
         /// Mirrors OnKeyDown with the same parameters. Setting Cancel is what lets the handler
@@ -34,7 +34,7 @@ namespace FineReaderVisualComponents {
             [In()] int KeyCode, 
             [In()] int Count, 
             [In()] int Flags, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         /// <summary>
         /// Character carries the character code, unlike OnKeyDown, which carries a key code. Cancel
@@ -46,7 +46,7 @@ namespace FineReaderVisualComponents {
             [In()] int Character, 
             [In()] int Count, 
             [In()] int Flags, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         /// <summary>
         /// X and Y come as int coordinates together with the pressed MouseButtonEnum value. This
@@ -107,7 +107,7 @@ namespace FineReaderVisualComponents {
             [In()] int VertScrollBarCode, 
             [In()] int Position, 
             [In()] int Count, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         /// <summary>
         /// Setting Cancel rejects the ScaleValue change.
@@ -116,7 +116,7 @@ namespace FineReaderVisualComponents {
         [DispId(10)]
         void OnScale(
             [In()] int ScaleValue, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         /// <summary>
         /// DCHandle is passed as an int handle rather than an IntPtr.
@@ -189,20 +189,20 @@ namespace FineReaderVisualComponents {
         void OnToolAddBlock(
             [In()] FREngine.BlockTypeEnum type, 
             [In()] [MarshalAs(UnmanagedType.Interface)] FREngine.FRRectangle Rectangle, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(21)]
         void OnToolChangeBlockRegion(
             [In()] [MarshalAs(UnmanagedType.Interface)] FREngine.LongsCollection BlocksToChange, 
             [In()] [MarshalAs(UnmanagedType.Interface)] FREngine.Region NewRegion, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(22)]
         void OnToolDeleteBlocks(
             [In()] [MarshalAs(UnmanagedType.Interface)] FREngine.LongsCollection BlocksToDelete, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         /// <summary>
         /// IsVerticalSeparator and DeleteSeparator select which separator at Position is affected
@@ -215,7 +215,7 @@ namespace FineReaderVisualComponents {
             [In()] int Position, 
             [In()] bool IsVerticalSeparator, 
             [In()] bool DeleteSeparator, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         /// <summary>
         /// Setting Cancel from a progress handler requests that the running operation stop.
@@ -224,7 +224,7 @@ namespace FineReaderVisualComponents {
         [DispId(24)]
         void OnProgress(
             [In()] int Percentage, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(25)]
@@ -251,7 +251,7 @@ namespace FineReaderVisualComponents {
         [DispId(28)]
         void OnActivePageChanging(
             [In(), MarshalAs(UnmanagedType.Interface)] FREngine.FRPage Page, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(29)]

@@ -16,7 +16,7 @@ namespace FineReaderVisualComponents {
         "\0\0")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
-    public class DocumentIndexerClass : IDocumentIndexer, DocumentIndexer, DIDocumentIndexerEvents_Event, IDocumentIndexerEvents_Event {
+    public partial class DocumentIndexerClass : IDocumentIndexer, DocumentIndexer, DIDocumentIndexerEvents_Event {
         /// <summary>
         /// DispIds match IDocumentIndexer and start at 2.
         /// </summary>

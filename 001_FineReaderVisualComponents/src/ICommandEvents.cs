@@ -17,7 +17,7 @@ namespace FineReaderVisualComponents {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OnCommand(
             [In()] MenuItemEnum MenuItem, 
-            out bool Cancel);
+            [In(), Out()] ref bool Cancel);
     }
 
     [ComVisible(false)]

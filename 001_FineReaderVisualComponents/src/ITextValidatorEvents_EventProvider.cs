@@ -8,7 +8,7 @@ namespace FineReaderVisualComponents
     /// <summary>
     ///    <para>Provides methods used to implement an event sink (client of connection points)</para>
     /// </summary>
-    internal sealed class ITextValidatorEvents_EventProvider : ITextValidatorEvents_Event, IDisposable
+    internal sealed partial class ITextValidatorEvents_EventProvider : ITextValidatorEvents_Event, IDisposable
     {
         /// <summary>
         /// Given once by the constructor and only read afterwards. Init asks it for the event

@@ -58,7 +58,7 @@ namespace FineReaderVisualComponents
 	[ComSourceInterfaces("FineReaderVisualComponents.DITextEditorEvents\0FineReaderVisualComponents.ITextEditorEvents\0\0")]
 	[Guid("A7553EBB-4743-46E6-9FD3-9B419E8CD3E3")]
 	[TypeLibType(((short)2))]
-	public class TextEditorClass : ITextEditor, TextEditor, DITextEditorEvents_Event, ITextEditorEvents_Event
+	public partial class TextEditorClass : ITextEditor, TextEditor, DITextEditorEvents_Event
 	{
 		/// Method ShowBlock
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -147,7 +147,7 @@ namespace FineReaderVisualComponents
 	[ComSourceInterfaces("FineReaderVisualComponents.DITextValidatorEvents\0FineReaderVisualComponents.ITextValidatorEvents\0\0")]
 	[Guid("69AD2BE9-FB79-4364-BFDC-06B562C2AEED")]
 	[TypeLibType(((short)2))]
-	public class TextValidatorClass : ITextValidator, TextValidator, DITextValidatorEvents_Event, ITextValidatorEvents_Event
+	public partial class TextValidatorClass : ITextValidator, TextValidator, DITextValidatorEvents_Event
 	{
 		/// Method Spell
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -237,7 +237,7 @@ namespace FineReaderVisualComponents
 	[ComSourceInterfaces("FineReaderVisualComponents.DIZoomViewerEvents\0FineReaderVisualComponents.IZoomViewerEvents\0\0")]
 	[ClassInterface(((short)0))]
 	[Guid("B7B8B5FB-6970-4509-84D9-4513620B3599")]
-	public class ZoomViewerClass : IZoomViewer, ZoomViewer, DIZoomViewerEvents_Event, IZoomViewerEvents_Event
+	public partial class ZoomViewerClass : IZoomViewer, ZoomViewer, DIZoomViewerEvents_Event
 	{
 		/// Method ShowDocumentArea
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -1,0 +1,36 @@
+// The halves of the TextEditor event providers that their own files don't hold: the events of
+// their *_Event interfaces joined to their add_/remove_ methods, and the finalizing code Dispose runs.
+namespace FineReaderVisualComponents
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    internal sealed partial class ITextEditorEvents_EventProvider
+    {
+        // Dispose reaches this through reflection, as the finalizer it compiles to.
+        ~ITextEditorEvents_EventProvider()
+        {
+            lock (this)
+            {
+                try
+                {
+                    // Unadvise every sink still advised, then release the connection point.
+                    if (m_ConnectionPoint != null)
+                    {
+                        foreach (ITextEditorEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+    }
+}
