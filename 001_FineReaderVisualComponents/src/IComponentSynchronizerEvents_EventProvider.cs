@@ -1,6 +1,6 @@
 // Event provider for IComponentSynchronizerEvents, after the pattern of its sibling
-// DIComponentSynchronizerEvents_EventProvider: one sink helper advised on the component's connection point
-// for each handler added.
+// DIComponentSynchronizerEvents_EventProvider: one sink helper advised on the component's
+// connection point for each handler added.
 namespace FineReaderVisualComponents
 {
     using System;
