@@ -653,7 +653,7 @@ namespace imageVSform
                     // The overlay is replaced with a blank one, so strokes never carry over to
                     // another picture.
                     this.mBmpObject.pBmp = new Bitmap(Width, Height, PixelFormat.Format32bppPArgb);
-                    FileStream file = new FileStream(FolderPath + @"\" + imagePath[recPosition], FileMode.Open, FileAccess.Read);
+                    FileStream file = new FileStream(FolderPath + Path.DirectorySeparatorChar + imagePath[recPosition], FileMode.Open, FileAccess.Read);
                     this.mBmpObject.BMP = (Bitmap)Image.FromStream(file, false);
                     适合大小();
                     this.画布刷新();
@@ -680,7 +680,7 @@ namespace imageVSform
                 else if (imagePath[recPosition] != "")
                 {
                     this.mBmpObject.pBmp = new Bitmap(Width, Height, PixelFormat.Format32bppPArgb);
-                    FileStream file = new FileStream(FolderPath + @"\" + imagePath[recPosition], FileMode.Open, FileAccess.Read);
+                    FileStream file = new FileStream(FolderPath + Path.DirectorySeparatorChar + imagePath[recPosition], FileMode.Open, FileAccess.Read);
                     this.mBmpObject.BMP = (Bitmap)Image.FromStream(file, false);
                     适合大小();
                     this.画布刷新();
@@ -715,8 +715,8 @@ namespace imageVSform
             if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string strMsg = null;
-                // The folder is everything before the last backslash of the chosen path.
-                FolderPath = OpenFileDialog1.FileName.Substring(0, OpenFileDialog1.FileName.LastIndexOf(@"\"));
+                // The folder is everything before the last directory separator of the chosen path.
+                FolderPath = OpenFileDialog1.FileName.Substring(0, OpenFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar));
                 DirectoryInfo directoryInfo = new DirectoryInfo(FolderPath);
                 FileStream file;
                 int number = 0;
@@ -749,7 +749,7 @@ namespace imageVSform
                 // matches, recPosition keeps its earlier value.
                 for (int i = 0, loopTo2 = imagePath.Length - 1; i <= loopTo2; i++)
                 {
-                    if (OpenFileDialog1.FileName == FolderPath + @"\" + imagePath[i])
+                    if (OpenFileDialog1.FileName == FolderPath + Path.DirectorySeparatorChar + imagePath[i])
                     {
                         recPosition = i;
                         break;
