@@ -12,23 +12,17 @@ namespace FineReaderVisualComponents
         {
             lock (this)
             {
-                try
+                // Unadvise every sink still advised, then release the connection point.
+                if (m_ConnectionPoint != null)
                 {
-                    // Unadvise every sink still advised, then release the connection point.
-                    if (m_ConnectionPoint != null)
+                    foreach (DIDocumentIndexerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
                     {
-                        foreach (DIDocumentIndexerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
-                        {
-                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                        }
-
-                        Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
-                }
-                catch (Exception)
-                {
+
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
                 }
             }
         }
@@ -47,23 +41,17 @@ namespace FineReaderVisualComponents
         {
             lock (this)
             {
-                try
+                // Unadvise every sink still advised, then release the connection point.
+                if (m_ConnectionPoint != null)
                 {
-                    // Unadvise every sink still advised, then release the connection point.
-                    if (m_ConnectionPoint != null)
+                    foreach (IDocumentIndexerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
                     {
-                        foreach (IDocumentIndexerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
-                        {
-                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                        }
-
-                        Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
-                }
-                catch (Exception)
-                {
+
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
                 }
             }
         }

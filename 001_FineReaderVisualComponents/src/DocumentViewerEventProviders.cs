@@ -156,23 +156,17 @@ namespace FineReaderVisualComponents
         {
             lock (this)
             {
-                try
+                // Unadvise every sink still advised, then release the connection point.
+                if (m_ConnectionPoint != null)
                 {
-                    // Unadvise every sink still advised, then release the connection point.
-                    if (m_ConnectionPoint != null)
+                    foreach (DIDocumentViewerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
                     {
-                        foreach (DIDocumentViewerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
-                        {
-                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                        }
-
-                        Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
-                }
-                catch (Exception)
-                {
+
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
                 }
             }
         }
@@ -329,23 +323,17 @@ namespace FineReaderVisualComponents
         {
             lock (this)
             {
-                try
+                // Unadvise every sink still advised, then release the connection point.
+                if (m_ConnectionPoint != null)
                 {
-                    // Unadvise every sink still advised, then release the connection point.
-                    if (m_ConnectionPoint != null)
+                    foreach (IDocumentViewerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
                     {
-                        foreach (IDocumentViewerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
-                        {
-                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                        }
-
-                        Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
-                }
-                catch (Exception)
-                {
+
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
                 }
             }
         }

@@ -900,8 +900,7 @@ namespace FineReaderVisualComponents
         public void Dispose()
         {
             // Object's Finalize is called through reflection, and then the finalizer is suppressed
-            // so the runtime will not call it again for this instance. No connection point is
-            // released here. Sinks still in m_aEventSinkHelpers stay advised.
+            // so the runtime will not call it again for this instance.
             typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // The runtime will not run the finalizer for this object later.
             System.GC.SuppressFinalize(this);

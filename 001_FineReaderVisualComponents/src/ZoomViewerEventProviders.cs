@@ -186,23 +186,17 @@ namespace FineReaderVisualComponents
         {
             lock (this)
             {
-                try
+                // Unadvise every sink still advised, then release the connection point.
+                if (m_ConnectionPoint != null)
                 {
-                    // Unadvise every sink still advised, then release the connection point.
-                    if (m_ConnectionPoint != null)
+                    foreach (DIZoomViewerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
                     {
-                        foreach (DIZoomViewerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
-                        {
-                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                        }
-
-                        Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
-                }
-                catch (Exception)
-                {
+
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
                 }
             }
         }
@@ -389,23 +383,17 @@ namespace FineReaderVisualComponents
         {
             lock (this)
             {
-                try
+                // Unadvise every sink still advised, then release the connection point.
+                if (m_ConnectionPoint != null)
                 {
-                    // Unadvise every sink still advised, then release the connection point.
-                    if (m_ConnectionPoint != null)
+                    foreach (IZoomViewerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
                     {
-                        foreach (IZoomViewerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
-                        {
-                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                        }
-
-                        Marshal.ReleaseComObject(m_ConnectionPoint);
-                        m_ConnectionPoint = null;
-                        m_aEventSinkHelpers = null;
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                     }
-                }
-                catch (Exception)
-                {
+
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
                 }
             }
         }
