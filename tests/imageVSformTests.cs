@@ -333,7 +333,12 @@ namespace Tests
             Drag(new Point(20, 120), new Point(40, 120), new Point(60, 120));
             Assert.Equal(Color.Yellow.ToArgb(), Argb(50, 120));
 
+            form.ClientSize = new Size(420, 320);
+            Pump();
             view.Size = new Size(400, 300);
+            Pump();
+            view.适合大小();
+            Assert.Equal(Color.Red.ToArgb(), Screen(390, 290).ToArgb());
             Assert.Equal(Color.Blue.ToArgb(), Argb(100, 40));
             Assert.Equal(Color.Lime.ToArgb(), Argb(50, 20));
             Assert.Equal(Color.Lime.ToArgb(), Argb(100, 240));

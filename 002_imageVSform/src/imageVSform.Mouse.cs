@@ -79,5 +79,19 @@ namespace imageVSform
                     this.LinksgeEvent(new Point(x, y), null);
             }
         }
+
+        /// <summary>
+        /// Under Mono a graphics from Graphics.FromHwnd keeps the window size it was made with, so
+        /// after the control grows it is made again before the Resize handler redraws.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            if (grDest != null)
+            {
+                grDest.Dispose();
+                grDest = Graphics.FromHwnd(Handle);
+            }
+            base.OnResize(e);
+        }
     }
 }
