@@ -58,7 +58,8 @@ int DeleteObject(void *obj)
 }
 
 /* Copies the bitmap selected into hdcSrc onto the graphics behind hdcDest. That graphics has its
-   HDC out, which libgdiplus counts as busy, so the HDC is given back for the draw and taken again. */
+   HDC out, which libgdiplus counts as busy, so the HDC is given back for the draw and taken again.
+   The control asks only for SRCCOPY, which is what this does. */
 int BitBlt(void *hdcDest, int x, int y, int width, int height, void *hdcSrc, int xSrc, int ySrc, int rop)
 {
     int i, ok;
