@@ -49,6 +49,12 @@ namespace Tests
             swatch.NormalRefresh();
             Assert.Equal(Color.Red.ToArgb(), Screen(2, 2).ToArgb());
             Assert.Equal(Color.LightGray.ToArgb(), Screen(0, 0).ToArgb());
+
+            // A repaint draws the swatch again, not just the background.
+            swatch.isSelect = false;
+            swatch.Refresh();
+            Assert.Equal(Color.LightGray.ToArgb(), Screen(3, 3).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), Screen(4, 4).ToArgb());
         }
 
         [Fact]

@@ -29,6 +29,7 @@ namespace mColor
             MouseLeave += this.mColor_MouseLeave;
             Click += this.mColor_Click;
             MouseEnter += this.mColor_MouseEnter;
+            Paint += this.mColor_Paint;
             // この呼び出しはデザイナーで必要です。
             InitializeComponent();
         }
@@ -47,7 +48,8 @@ namespace mColor
             // キャンバスの初期化
             g.Clear(Color.LightGray);
             // 色の四角を描く
-            g.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(2, (int)(2), (int)(Width - 4), (int)(Height - 4)));
+            SolidBrush brush = new SolidBrush(this.BackColor);
+            g.FillRectangle(brush, new Rectangle(2, (int)(2), (int)(Width - 4), (int)(Height - 4)));
             // 区画を描く外縁線ペン
             Pen p = new Pen(this.BackColor, 2);
             // 選択済みの色の場合
@@ -58,9 +60,13 @@ namespace mColor
             }
             // 描画
             g.Dispose();
-            // This draws straight to the screen instead of in Paint, so any later repaint of the
-            // control shows only its background until the pointer enters or leaves again.
-            this.CreateGraphics().DrawImage(bitmap, (int)(0), (int)(0));
+            brush.Dispose();
+            p.Dispose();
+            // This draws straight to the screen; a later repaint shows the normal square again.
+            Graphics screen = this.CreateGraphics();
+            screen.DrawImage(bitmap, (int)(0), (int)(0));
+            screen.Dispose();
+            bitmap.Dispose();
         }
 
         /// <summary>
@@ -69,8 +75,8 @@ namespace mColor
         public void NormalRefresh()
         {
             // The swatch is inset 4 here and 2 when hovered, so the default 34×34 control shows a
-            // 26×26 square that grows to 30×30. Changing isSelect or BackColor redraws nothing
-            // until this method is called or the pointer moves.
+            // 26×26 square that grows to 30×30. Every repaint of the control calls it, so a change
+            // of isSelect shows at the next repaint, or when this method is called.
             Bitmap bitmap = new Bitmap(this.Width, this.Height);
             Graphics g = Graphics.FromImage(bitmap);
             if (g.Equals(null) == true)
@@ -80,7 +86,8 @@ namespace mColor
             // キャンバスの初期化
             g.Clear(Color.LightGray);
             // 色の四角を描く
-            g.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(4, (int)(4), (int)(Width - 8), (int)(Height - 8)));
+            SolidBrush brush = new SolidBrush(this.BackColor);
+            g.FillRectangle(brush, new Rectangle(4, (int)(4), (int)(Width - 8), (int)(Height - 8)));
             // 区画を描く外縁線ペン
             Pen p = new Pen(this.BackColor, 2);
             // 選択済みの色の場合
@@ -91,7 +98,12 @@ namespace mColor
             }
             // 描画
             g.Dispose();
-            this.CreateGraphics().DrawImage(bitmap, (int)(0), (int)(0));
+            brush.Dispose();
+            p.Dispose();
+            Graphics screen = this.CreateGraphics();
+            screen.DrawImage(bitmap, (int)(0), (int)(0));
+            screen.Dispose();
+            bitmap.Dispose();
         }
 
         private void mColor_MouseEnter(object sender, EventArgs e)
@@ -100,6 +112,11 @@ namespace mColor
         }
 
         private void mColor_MouseLeave(object sender, EventArgs e)
+        {
+            NormalRefresh();
+        }
+
+        private void mColor_Paint(object sender, PaintEventArgs e)
         {
             NormalRefresh();
         }
