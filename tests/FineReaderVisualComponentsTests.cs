@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using ComStandIn;
 using FineReaderVisualComponents;
@@ -175,6 +176,33 @@ namespace Tests
             Assert.Equal(new object[] { 65 }, got);
             Assert.Equal(true, back[3]);
         }
+
+        // Left undisposed, a provider unadvises and releases when it is collected.
+        [Fact]
+        public void ACollectedProviderUnadvisesItsSinks()
+        {
+            AddAndDrop();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            foreach (var events in new[] { typeof(IDocumentViewerEvents), typeof(ITextValidatorEvents) })
+            {
+                Assert.Empty(Point(events).Sinks);
+                Assert.Equal(-1, Marshal.ReleaseComObject(component.HandedOut[events.GUID]));
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void AddAndDrop()
+        {
+            IDocumentViewerEvents_OnProgressEventHandler progress = (int percent, out bool cancel) => cancel = false;
+            IInputEvents_OnKeyDownEventHandler_4 key = (int code, int count, int flags, out bool cancel) => cancel = false;
+            ((IDocumentViewerEvents_Event)Provider(typeof(IDocumentViewerEvents))).OnProgress += progress;
+            ((ITextValidatorEvents_Event)Provider(typeof(ITextValidatorEvents))).OnKeyDown += key;
+            Assert.Single(Point(typeof(ITextValidatorEvents)).Sinks);
+        }
+
+        // A provider of its own, not the one EventProviders keeps for the component.
+        object Provider(Type events) => Activator.CreateInstance(events.Assembly.GetType(events.FullName + "_EventProvider"), component);
 
         [Fact]
         public void AHandlerAddedTwiceNeedsTwoRemovesAndRemovingAnotherChangesNothing()

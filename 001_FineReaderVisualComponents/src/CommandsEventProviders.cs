@@ -13,8 +13,8 @@ namespace FineReaderVisualComponents
             remove { remove_OnCommand(value); }
         }
 
-        // Dispose calls this by name, so it is a method and not a finalizer.
-        private void Finalize()
+        // Dispose reaches this through reflection, as the finalizer it compiles to.
+        ~DICommandEvents_EventProvider()
         {
             lock (this)
             {

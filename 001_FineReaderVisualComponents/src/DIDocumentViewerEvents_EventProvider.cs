@@ -1219,7 +1219,7 @@ namespace FineReaderVisualComponents {
  
    public void Dispose()
    {
-     this.Finalize();
+     typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
      // Finalization is suppressed because the cleanup has just been run directly, so the finalizer
      // must not run it a second time.
      GC.SuppressFinalize(this);

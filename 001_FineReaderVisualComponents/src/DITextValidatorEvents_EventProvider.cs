@@ -162,11 +162,11 @@ namespace FineReaderVisualComponents
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 
-        private void Finalize()
+        ~DITextValidatorEvents_EventProvider()
         {
             lock (this)
             {

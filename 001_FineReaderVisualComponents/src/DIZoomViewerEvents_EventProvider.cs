@@ -2154,7 +2154,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
   public void Dispose()
   {
     // Dispose does no work of its own besides this call and the one below.
-    Finalize();
+    typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
     // Called after Finalize so that the garbage collector does not run the finalizer for this
     // object once Dispose has run.
     GC.SuppressFinalize(this);

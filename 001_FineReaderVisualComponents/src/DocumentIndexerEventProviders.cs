@@ -36,8 +36,8 @@ namespace FineReaderVisualComponents
             remove { remove_OnClick(value); }
         }
 
-        // Dispose calls this by name, so it is a method and not a finalizer.
-        private void Finalize()
+        // Dispose reaches this through reflection, as the finalizer it compiles to.
+        ~IDocumentIndexerEvents_EventProvider()
         {
             lock (this)
             {

@@ -151,8 +151,8 @@ namespace FineReaderVisualComponents
             remove { remove_OnLocked(value); }
         }
 
-        // Dispose calls this by name, so it is a method and not a finalizer.
-        private void Finalize()
+        // Dispose reaches this through reflection, as the finalizer it compiles to.
+        ~DIDocumentViewerEvents_EventProvider()
         {
             lock (this)
             {
@@ -318,8 +318,8 @@ namespace FineReaderVisualComponents
             remove { remove_OnLocked(value); }
         }
 
-        // Dispose calls this by name, so it is a method and not a finalizer.
-        private void Finalize()
+        // Dispose reaches this through reflection, as the finalizer it compiles to.
+        ~IDocumentViewerEvents_EventProvider()
         {
             lock (this)
             {

@@ -82,11 +82,11 @@ namespace FineReaderVisualComponents
 
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 
-        private void Finalize()
+        ~IComponentSynchronizerEvents_EventProvider()
         {
             lock (this)
             {

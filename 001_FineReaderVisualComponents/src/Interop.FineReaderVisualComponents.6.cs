@@ -2335,8 +2335,8 @@ namespace FineReaderVisualComponents
         /// </summary>
         public void Dispose()
         {
-            // Finalize is called directly here.
-            Finalize();
+            // The finalizer is run here through reflection.
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // Coming after Finalize, this call is skipped if Finalize throws, and the object stays
             // registered for finalization. Otherwise the garbage collector will not call the
             // finalizer again.

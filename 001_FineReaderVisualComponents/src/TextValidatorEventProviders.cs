@@ -97,8 +97,8 @@ namespace FineReaderVisualComponents
             remove { remove_OnDocumentChanged(value); }
         }
 
-        // Dispose calls this by name, so it is a method and not a finalizer.
-        private void Finalize()
+        // Dispose reaches this through reflection, as the finalizer it compiles to.
+        ~ITextValidatorEvents_EventProvider()
         {
             lock (this)
             {

@@ -181,8 +181,8 @@ namespace FineReaderVisualComponents
             remove { remove_OnLocked(value); }
         }
 
-        // Dispose calls this by name, so it is a method and not a finalizer.
-        private void Finalize()
+        // Dispose reaches this through reflection, as the finalizer it compiles to.
+        ~DIZoomViewerEvents_EventProvider()
         {
             lock (this)
             {
@@ -378,8 +378,8 @@ namespace FineReaderVisualComponents
             remove { remove_OnLocked(value); }
         }
 
-        // Dispose calls this by name, so it is a method and not a finalizer.
-        private void Finalize()
+        // Dispose reaches this through reflection, as the finalizer it compiles to.
+        ~IZoomViewerEvents_EventProvider()
         {
             lock (this)
             {
