@@ -14,11 +14,15 @@ namespace Tests
     {
         readonly Form form = new Form { ClientSize = new Size(260, 200) };
         readonly imageVSform.imageVSform view = new imageVSform.imageVSform { Size = new Size(200, 150), ID = 7 };
-        readonly string dir = Path.Combine(Path.GetTempPath(), "imageVSformTests-" + Guid.NewGuid().ToString("N"));
+        // The same folder each time: the file dialog starts in the last folder it showed, which
+        // must exist when it opens.
+        readonly string dir = Path.Combine(Path.GetTempPath(), "imageVSformTests");
         static readonly Color Grey = Color.LightGray;
 
         public imageVSformTests()
         {
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             form.Controls.Add(view);
             form.Show();
@@ -113,6 +117,8 @@ namespace Tests
             Raise("OnDragDrop", new DragEventArgs(new DataObject(DataFormats.Text, blue), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             Assert.Equal(Color.Blue.ToArgb(), Argb(100, 75));
             Assert.Equal(Grey.ToArgb(), Argb(100, 45));
+            Raise("OnDragDrop", new DragEventArgs(new DataObject(DataFormats.Text, "not an image"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal(Color.Blue.ToArgb(), Argb(100, 75));
 
             view.SetBmp(Stripes(20, 20, Color.Lime));
             Assert.Equal(Color.Lime.ToArgb(), Argb(100, 75));
@@ -202,6 +208,19 @@ namespace Tests
             Assert.Equal(Colour(names[2]), Argb(100, 75));
             view.上一张();
             Assert.Equal(Colour(names[1]), Argb(100, 75));
+
+            // A file the list leaves out (.jpeg) starts the steps from the first entry, and a file
+            // that is no image throws with its stream closed.
+            view.下一张();
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            Save(Path.Combine("sub", "x.png"), Stripes(20, 20, Color.Red));
+            string broken = Path.Combine(dir, "sub", "w.png");
+            File.WriteAllText(broken, "not an image");
+            OpenThroughDialog(Save(Path.Combine("sub", "y.jpeg"), Stripes(20, 20, Color.Yellow)));
+            view.上一张();
+            Assert.Equal(Color.Yellow.ToArgb(), Argb(100, 75));
+            Assert.ThrowsAny<Exception>(() => { view.下一张(); view.上一张(); });
+            File.Open(broken, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Fact]
@@ -334,6 +353,7 @@ namespace Tests
             Assert.Equal(Color.Yellow.ToArgb(), Argb(50, 120));
 
             form.ClientSize = new Size(420, 320);
+            view.Width = 0;
             Pump();
             view.Size = new Size(400, 300);
             Pump();

@@ -236,15 +236,24 @@ namespace imageVSform
 
         /// <summary>
         /// The dropped text is taken as a file path. Image.FromFile keeps that file locked while
-        /// the bitmap lives.
+        /// the bitmap lives. Text that is no image file's path is ignored.
         /// </summary>
         private void imageVSform_DragDrop(object sender, DragEventArgs e)
         {
             string myString = e.Data.GetData(DataFormats.Text).ToString();
             if (myString != "")
             {
-                this.mBmpObject.BMP = (Bitmap)Image.FromFile(myString);
-                this.适合大小();
+                try
+                {
+                    this.mBmpObject.BMP = (Bitmap)Image.FromFile(myString);
+                    this.适合大小();
+                }
+                catch (Exception ex)
+                {
+                    // Text that names no image file leaves the shown image as it was.
+                    ProjectData.SetProjectError(ex);
+                    ProjectData.ClearProjectError();
+                }
             }
         }
 
@@ -278,6 +287,11 @@ namespace imageVSform
         /// </summary>
         private void imageVSform_Resize(object sender, EventArgs e)
         {
+            // No bitmap has a zero side, so at zero width or height (a docked control in a
+            // minimised form) the layers keep their size until the next resize.
+            if (Width == 0 | Height == 0)
+                return;
+
             if (bufBmp != null)
                 bufBmp.Dispose();
 
@@ -383,7 +397,7 @@ namespace imageVSform
                 gra1.DrawImage(mBmpObject.pBmp, 0, 0, Width, Height);
                 gra1.Dispose();
 
-                mBmpObject.pBmp = new Bitmap(Width, Height, PixelFormat.Format32bppPArgb);
+                mBmpObject.pBmp.Dispose();
                 mBmpObject.pBmp = bmp;
 
                 bmp1 = new Bitmap(Width, Height);
@@ -399,8 +413,10 @@ namespace imageVSform
                 if ((isSelect == true))
                     gra2.DrawRectangle(new Pen(Color.Red, 2), new Rectangle(0, 0, Width - 2, Height - 2));
 
-                this.CreateGraphics().DrawImage(bmp1, 0, 0);
+                using (Graphics screen = this.CreateGraphics())
+                    screen.DrawImage(bmp1, 0, 0);
                 gra2.Dispose();
+                bmp1.Dispose();
             }
             else
             {
@@ -456,6 +472,7 @@ namespace imageVSform
                 grDest.ReleaseHdc(hdcDest);
                 grSrc.ReleaseHdc(hdcSrc);
                 ProjectData.ClearProjectError();
+                return;
             }
             // The previous object is selected back before DeleteObject, because a bitmap still
             // selected into a DC cannot be deleted. Both DCs must be released before grDest or
@@ -652,13 +669,19 @@ namespace imageVSform
                 {
                     // The overlay is replaced with a blank one, so strokes never carry over to
                     // another picture.
+                    this.mBmpObject.pBmp.Dispose();
                     this.mBmpObject.pBmp = new Bitmap(Width, Height, PixelFormat.Format32bppPArgb);
-                    FileStream file = new FileStream(FolderPath + Path.DirectorySeparatorChar + imagePath[recPosition], FileMode.Open, FileAccess.Read);
-                    this.mBmpObject.BMP = (Bitmap)Image.FromStream(file, false);
-                    适合大小();
-                    this.画布刷新();
-                    file.Flush();
-                    file.Close();
+                    using (FileStream file = new FileStream(FolderPath + Path.DirectorySeparatorChar + imagePath[recPosition], FileMode.Open, FileAccess.Read))
+                    using (Image image = Image.FromStream(file, false))
+                    {
+                        // A copy is kept, as an image read from a stream needs the stream while it lives.
+                        this.mBmpObject.BMP.Dispose();
+                        this.mBmpObject.BMP = new Bitmap(image);
+                        适合大小();
+                        this.画布刷新();
+                        file.Flush();
+                        file.Close();
+                    }
                 }
             }
             return 1;
@@ -679,13 +702,19 @@ namespace imageVSform
                 }
                 else if (imagePath[recPosition] != "")
                 {
+                    this.mBmpObject.pBmp.Dispose();
                     this.mBmpObject.pBmp = new Bitmap(Width, Height, PixelFormat.Format32bppPArgb);
-                    FileStream file = new FileStream(FolderPath + Path.DirectorySeparatorChar + imagePath[recPosition], FileMode.Open, FileAccess.Read);
-                    this.mBmpObject.BMP = (Bitmap)Image.FromStream(file, false);
-                    适合大小();
-                    this.画布刷新();
-                    file.Flush();
-                    file.Close();
+                    using (FileStream file = new FileStream(FolderPath + Path.DirectorySeparatorChar + imagePath[recPosition], FileMode.Open, FileAccess.Read))
+                    using (Image image = Image.FromStream(file, false))
+                    {
+                        // A copy is kept, as an image read from a stream needs the stream while it lives.
+                        this.mBmpObject.BMP.Dispose();
+                        this.mBmpObject.BMP = new Bitmap(image);
+                        适合大小();
+                        this.画布刷新();
+                        file.Flush();
+                        file.Close();
+                    }
                 }
             }
             return 1;
@@ -717,7 +746,7 @@ namespace imageVSform
                 string strMsg = null;
                 // The folder is everything before the last directory separator of the chosen path.
                 FolderPath = OpenFileDialog1.FileName.Substring(0, OpenFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar));
-                DirectoryInfo directoryInfo = new DirectoryInfo(FolderPath);
+                DirectoryInfo directoryInfo = new DirectoryInfo(FolderPath + Path.DirectorySeparatorChar);
                 FileStream file;
                 int number = 0;
                 FileInfo[] files = directoryInfo.GetFiles();
@@ -746,7 +775,8 @@ namespace imageVSform
                     }
                 }
                 // Finds the opened file in the list with a case-sensitive comparison. If no entry
-                // matches, recPosition keeps its earlier value.
+                // matches (a .jpeg, say), recPosition goes back to the first entry.
+                recPosition = 0;
                 for (int i = 0, loopTo2 = imagePath.Length - 1; i <= loopTo2; i++)
                 {
                     if (OpenFileDialog1.FileName == FolderPath + Path.DirectorySeparatorChar + imagePath[i])
@@ -758,13 +788,21 @@ namespace imageVSform
 
                 // A new blank overlay is made before the image loads, so strokes from the previous
                 // picture are dropped.
+                if (this.mBmpObject.pBmp != null)
+                    this.mBmpObject.pBmp.Dispose();
                 this.mBmpObject.pBmp = new Bitmap(Width, Height, PixelFormat.Format32bppPArgb);
-                file = new FileStream(OpenFileDialog1.FileName, FileMode.Open, FileAccess.Read);
-                this.mBmpObject.BMP = (Bitmap)Image.FromStream(file, false);
-                
-                this.适合大小();
-                file.Flush();
-                file.Close();
+                using (file = new FileStream(OpenFileDialog1.FileName, FileMode.Open, FileAccess.Read))
+                using (Image image = Image.FromStream(file, false))
+                {
+                    // A copy is kept, as an image read from a stream needs the stream while it lives.
+                    if (this.mBmpObject.BMP != null)
+                        this.mBmpObject.BMP.Dispose();
+                    this.mBmpObject.BMP = new Bitmap(image);
+
+                    this.适合大小();
+                    file.Flush();
+                    file.Close();
+                }
                 this.pBmp_init();
                 // The handler must be attached, because invoking a null delegate throws. The
                 // sender is this control's ID as a string.
@@ -809,10 +847,15 @@ namespace imageVSform
             if (this.mBmpObject.pBmp != null)
                 gra.DrawImage(this.mBmpObject.pBmp, 0, 0, this.Width, this.Height);
 
-            if (this.isSelect == true)
-                gra.DrawRectangle(new Pen(Color.Red, 2), new Rectangle(0, 0, this.Width - 2, this.Height - 2));
+            if (this.glitterBmp != null)
+                gra.DrawImage(this.glitterBmp, 0, 0, this.Width, this.Height);
 
-            this.CreateGraphics().DrawImage(this.显示区域缓冲, 0, 0);
+            if (this.isSelect == true)
+                using (Pen pen = new Pen(Color.Red, 2))
+                    gra.DrawRectangle(pen, new Rectangle(0, 0, this.Width - 2, this.Height - 2));
+
+            using (Graphics screen = this.CreateGraphics())
+                screen.DrawImage(this.显示区域缓冲, 0, 0);
 
             gra.Dispose();
         }
@@ -897,6 +940,7 @@ namespace imageVSform
                             grDest.ReleaseHdc(hdcDest);
                             grSrc.ReleaseHdc(hdcSrc);
                             ProjectData.ClearProjectError();
+                            return;
                         }
                         SelectObject(hdcSrc, hOldObject);
                         DeleteObject(hBitmap);
@@ -947,6 +991,7 @@ namespace imageVSform
                             grDest.ReleaseHdc(hdcDest);
                             grSrc.ReleaseHdc(hdcSrc);
                             ProjectData.ClearProjectError();
+                            return;
                         }
                         SelectObject(hdcSrc, hOldObject);
                         DeleteObject(hBitmap);
