@@ -81,9 +81,17 @@ namespace Tests
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
+                // The dialog's thumbnail thread holds this lock while it waits for the UI thread;
+                // Open stops that thread and takes the lock too, so it waits for the next tick.
+                var fileView = field("mwfFileView");
+                var creator = fileView.GetType().GetField("thumbCreator", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileView);
+                object thumbLock = creator?.GetType().GetField("lockobject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(creator) ?? new object();
+                if (!Monitor.TryEnter(thumbLock))
+                    return;
                 timer.Stop();
                 ((ComboBox)field("fileNameComboBox")).Text = path;
                 ((Button)field("openSaveButton")).PerformClick();
+                Monitor.Exit(thumbLock);
             };
             timer.Start();
             Raise("OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
