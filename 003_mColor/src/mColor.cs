@@ -41,7 +41,7 @@ namespace mColor
         {
             Bitmap bitmap = new Bitmap(this.Width, this.Height);
             Graphics g = Graphics.FromImage(bitmap);
-            if (g.Equals(null) == true)
+            if (g == null)
             {
                 return;
             }
@@ -49,7 +49,7 @@ namespace mColor
             g.Clear(Color.LightGray);
             // 色の四角を描く
             SolidBrush brush = new SolidBrush(this.BackColor);
-            g.FillRectangle(brush, new Rectangle(2, (int)(2), (int)(Width - 4), (int)(Height - 4)));
+            g.FillRectangle(brush, new Rectangle(2, 2, Width - 4, Height - 4));
             // 区画を描く外縁線ペン
             Pen p = new Pen(this.BackColor, 2);
             // 選択済みの色の場合
@@ -64,7 +64,7 @@ namespace mColor
             p.Dispose();
             // This draws straight to the screen; a later repaint shows the normal square again.
             Graphics screen = this.CreateGraphics();
-            screen.DrawImage(bitmap, (int)(0), (int)(0));
+            screen.DrawImage(bitmap, 0, 0);
             screen.Dispose();
             bitmap.Dispose();
         }
@@ -79,7 +79,7 @@ namespace mColor
             // of isSelect shows at the next repaint, or when this method is called.
             Bitmap bitmap = new Bitmap(this.Width, this.Height);
             Graphics g = Graphics.FromImage(bitmap);
-            if (g.Equals(null) == true)
+            if (g == null)
             {
                 return;
             }
@@ -87,7 +87,7 @@ namespace mColor
             g.Clear(Color.LightGray);
             // 色の四角を描く
             SolidBrush brush = new SolidBrush(this.BackColor);
-            g.FillRectangle(brush, new Rectangle(4, (int)(4), (int)(Width - 8), (int)(Height - 8)));
+            g.FillRectangle(brush, new Rectangle(4, 4, Width - 8, Height - 8));
             // 区画を描く外縁線ペン
             Pen p = new Pen(this.BackColor, 2);
             // 選択済みの色の場合
@@ -101,7 +101,7 @@ namespace mColor
             brush.Dispose();
             p.Dispose();
             Graphics screen = this.CreateGraphics();
-            screen.DrawImage(bitmap, (int)(0), (int)(0));
+            screen.DrawImage(bitmap, 0, 0);
             screen.Dispose();
             bitmap.Dispose();
         }
