@@ -18,9 +18,9 @@ internal sealed partial class _DShowPieceEvents_EventProvider
     private void Init()
     {
         IConnectionPoint tmpConnectionPoint = null;
-        Guid tmpUUIDConnectionPoint = new Guid((new byte[] {0x6b, 0xbc, 0x89, 0x80, 0xb6, 0xb5, 0x5b, 0x49, 0x98, 0xef, 0x45, 0x9c, 0x5d, 0x47, 0x35, 0x13}));
+        Guid tmpUUIDConnectionPoint = new Guid(new byte[] {0x6b, 0xbc, 0x89, 0x80, 0xb6, 0xb5, 0x5b, 0x49, 0x98, 0xef, 0x45, 0x9c, 0x5d, 0x47, 0x35, 0x13});
         m_ConnectionPointContainer.FindConnectionPoint(ref tmpUUIDConnectionPoint, out tmpConnectionPoint);
-        m_ConnectionPoint = tmpConnectionPoint as IConnectionPoint;
+        m_ConnectionPoint = tmpConnectionPoint;
         m_aEventSinkHelpers = new ArrayList();
     }
 
