@@ -24,11 +24,11 @@ namespace ShowPieceLib {
     /// Called by the control with the event's string argument. The member name must keep its
     /// spelling, because it has to match the source interface exactly.
     /// </summary>
-    public void MouseDoubleClickCaptrue(string a) {
+    public void MouseDoubleClickCaptrue(string fpath) {
       // Copying into a local is not done here, so a subscriber removed on another thread between
       // the check and the call could still cause a null call.
       if (m_MouseDoubleClickCaptrueDelegate != null) {
-        m_MouseDoubleClickCaptrueDelegate(a);
+        m_MouseDoubleClickCaptrueDelegate(fpath);
         return;
       }
     }
