@@ -410,7 +410,7 @@ namespace imageVSform
 
                 gra2.DrawImage(mBmpObject.pBmp, 0, 0, Width, Height);
 
-                if ((isSelect == true))
+                if (isSelect)
                     gra2.DrawRectangle(new Pen(Color.Red, 2), new Rectangle(0, 0, Width - 2, Height - 2));
 
                 using (Graphics screen = this.CreateGraphics())
@@ -448,7 +448,7 @@ namespace imageVSform
 
             // The 2 px frame is drawn inset so its right and bottom edges stay visible. For the
             // default 173x122 control the rectangle is 171x120.
-            if (isSelect == true)
+            if (isSelect)
                 gra.DrawRectangle(new Pen(Color.Red, 2), new Rectangle(0, 0, Width - 2, Height - 2));
 
             gra.Dispose();
@@ -466,7 +466,6 @@ namespace imageVSform
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 SelectObject(hdcSrc, hOldObject);
                 DeleteObject(hBitmap);
                 grDest.ReleaseHdc(hdcDest);
@@ -499,15 +498,15 @@ namespace imageVSform
                     this.mBmpObject.showWidth = this.mBmpObject.BMP.Width;
                     this.mBmpObject.showHeight = this.mBmpObject.BMP.Height;
                 }
-                else if ((double)this.mBmpObject.BMP.Width / (double)this.mBmpObject.BMP.Height < (double)this.Width / (double)this.Height)
+                else if ((double)this.mBmpObject.BMP.Width / this.mBmpObject.BMP.Height < (double)this.Width / this.Height)
                 {
                     this.mBmpObject.showHeight = this.Height;
-                    this.mBmpObject.showWidth = (int)Math.Round(this.Height * ((double)this.mBmpObject.BMP.Width / (double)this.mBmpObject.BMP.Height));
+                    this.mBmpObject.showWidth = (int)Math.Round(this.Height * ((double)this.mBmpObject.BMP.Width / this.mBmpObject.BMP.Height));
                 }
                 else
                 {
                     this.mBmpObject.showWidth = this.Width;
-                    this.mBmpObject.showHeight = (int)Math.Round(this.Width * ((double)this.mBmpObject.BMP.Height / (double)this.mBmpObject.BMP.Width));
+                    this.mBmpObject.showHeight = (int)Math.Round(this.Width * ((double)this.mBmpObject.BMP.Height / this.mBmpObject.BMP.Width));
                 }
                 // Centres the image. For an 800x600 image in a 400x200 control, the size is
                 // 267x200, and mLeft = Math.Round(66.5) = 66 because of banker's rounding, with
@@ -548,7 +547,6 @@ namespace imageVSform
             if ((this.mBmpObject.BMP != null))
             {
                 int x = this.mBmpObject.showWidth;
-                var rx = x;
                 int y = this.mBmpObject.showHeight;
                 if (this.mBmpObject.showWidth == this.mBmpObject.BMP.Width * 2)
                 {
@@ -557,7 +555,7 @@ namespace imageVSform
                 // For a 500 px wide image shown at 400, the widths go 600, 900, then 1350, which
                 // is capped to 1000.
                 this.mBmpObject.showWidth = (int)Math.Round(this.mBmpObject.showWidth * 1.5);
-                this.mBmpObject.showHeight = (int)Math.Round((double)this.mBmpObject.BMP.Height / (double)this.mBmpObject.BMP.Width * this.mBmpObject.showWidth);
+                this.mBmpObject.showHeight = (int)Math.Round((double)this.mBmpObject.BMP.Height / this.mBmpObject.BMP.Width * this.mBmpObject.showWidth);
                 if (this.mBmpObject.showWidth > this.mBmpObject.BMP.Width * 2 | this.mBmpObject.showHeight > this.mBmpObject.BMP.Height * 2)
                 {
                     this.mBmpObject.showWidth = this.mBmpObject.BMP.Width * 2;
@@ -565,7 +563,7 @@ namespace imageVSform
                 }
                 // The offset moves by half the growth so the image's centre stays where it was.
                 this.mBmpObject.mTop = this.mBmpObject.mTop - (int)Math.Round((this.mBmpObject.showHeight - y) / 2d);
-                this.mBmpObject.mLeft = this.mBmpObject.mLeft - (int)Math.Round((this.mBmpObject.showWidth - rx) / 2d);
+                this.mBmpObject.mLeft = this.mBmpObject.mLeft - (int)Math.Round((this.mBmpObject.showWidth - x) / 2d);
 
                 this.画布刷新();
             }
@@ -581,14 +579,13 @@ namespace imageVSform
             if ((this.mBmpObject.BMP != null))
             {
                 int x = this.mBmpObject.showWidth;
-                var rx = x;
                 int y = this.mBmpObject.showHeight;
                 if (this.mBmpObject.showWidth == this.mBmpObject.BMP.Width / 15d)
                 {
                     return 1;
                 }
                 this.mBmpObject.showWidth = (int)Math.Round(this.mBmpObject.showWidth / 1.5);
-                this.mBmpObject.showHeight = (int)Math.Round((double)this.mBmpObject.BMP.Height / (double)this.mBmpObject.BMP.Width * this.mBmpObject.showWidth);
+                this.mBmpObject.showHeight = (int)Math.Round((double)this.mBmpObject.BMP.Height / this.mBmpObject.BMP.Width * this.mBmpObject.showWidth);
                 if (this.mBmpObject.showWidth < this.mBmpObject.BMP.Width / 15d | this.mBmpObject.showHeight < this.mBmpObject.BMP.Height / 15d)
                 {
                     this.mBmpObject.showWidth = (int)Math.Round(this.mBmpObject.BMP.Width / 15d);
@@ -597,7 +594,7 @@ namespace imageVSform
                 // The offset moves by half the change so the image's centre stays put while
                 // shrinking.
                 this.mBmpObject.mTop = this.mBmpObject.mTop - (int)Math.Round((this.mBmpObject.showHeight - y) / 2d);
-                this.mBmpObject.mLeft = this.mBmpObject.mLeft - (int)Math.Round((this.mBmpObject.showWidth - rx) / 2d);
+                this.mBmpObject.mLeft = this.mBmpObject.mLeft - (int)Math.Round((this.mBmpObject.showWidth - x) / 2d);
                 this.画布刷新();
             }
             return 1;
@@ -614,14 +611,13 @@ namespace imageVSform
                 Bitmap bmp;
                 Graphics gra;
                 int x = this.mBmpObject.BMP.Width;
-                var rx = x;
                 int y = this.mBmpObject.BMP.Height;
-                bmp = new Bitmap(y, rx);
+                bmp = new Bitmap(y, x);
                 // RotateFlip works on the bitmap in place. The result is then copied into a fresh
                 // bitmap, and the original is disposed.
                 this.mBmpObject.BMP.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 gra = Graphics.FromImage(bmp);
-                gra.DrawImage(this.mBmpObject.BMP, 0, 0, y, rx);
+                gra.DrawImage(this.mBmpObject.BMP, 0, 0, y, x);
                 this.mBmpObject.BMP.Dispose();
                 this.mBmpObject.BMP = bmp;
                 gra.Dispose();
@@ -637,12 +633,11 @@ namespace imageVSform
                 Bitmap bmp;
                 Graphics gra;
                 int x = this.mBmpObject.BMP.Width;
-                var rx = x;
                 int y = this.mBmpObject.BMP.Height;
-                bmp = new Bitmap(y, rx);
+                bmp = new Bitmap(y, x);
                 this.mBmpObject.BMP.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 gra = Graphics.FromImage(bmp);
-                gra.DrawImage(this.mBmpObject.BMP, 0, 0, y, rx);
+                gra.DrawImage(this.mBmpObject.BMP, 0, 0, y, x);
                 this.mBmpObject.BMP.Dispose();
                 this.mBmpObject.BMP = bmp;
                 gra.Dispose();
@@ -750,7 +745,7 @@ namespace imageVSform
                 FileStream file;
                 int number = 0;
                 FileInfo[] files = directoryInfo.GetFiles();
-                if (files.Equals(null)) { return; }
+                if (files == null) { return; }
                 // The first pass counts matching files so the array can be allocated at exact
                 // size. The second pass fills it in directory order.
                 for (int i = 0, loopTo = files.Length - 1; i <= loopTo; i++)
@@ -762,7 +757,7 @@ namespace imageVSform
                     if (strMsg == "jpg" | strMsg == "bmp" | strMsg == "png")
                         number = number + 1;
                 }
-                imagePath = new string[number - 1 + 1];
+                imagePath = new string[number];
                 number = 0;
                 for (int i = 0, loopTo1 = files.Length - 1; i <= loopTo1; i++)
                 {
@@ -850,7 +845,7 @@ namespace imageVSform
             if (this.glitterBmp != null)
                 gra.DrawImage(this.glitterBmp, 0, 0, this.Width, this.Height);
 
-            if (this.isSelect == true)
+            if (this.isSelect)
                 using (Pen pen = new Pen(Color.Red, 2))
                     gra.DrawRectangle(pen, new Rectangle(0, 0, this.Width - 2, this.Height - 2));
 
@@ -907,14 +902,10 @@ namespace imageVSform
         {
             if (m.Msg == WM_COPYDATA)
             {
-                Type mytype;
-                COPYDATASTRUCT str;
-                mytype = typeof(COPYDATASTRUCT);
-                object temp = null;
-                COPYDATASTRUCT str_temp = new COPYDATASTRUCT();
                 // If the lParam cannot be read, a default struct with a null lpData is used, and
                 // that matches neither command.
-                str = ((temp = m.GetLParam(mytype)) != null) ? (COPYDATASTRUCT)temp : str_temp;
+                object temp = m.GetLParam(typeof(COPYDATASTRUCT));
+                COPYDATASTRUCT str = temp != null ? (COPYDATASTRUCT)temp : new COPYDATASTRUCT();
                 string strValue = str.lpData;
 
                 if (Operators.CompareString(strValue, "MouseMove", false) == 0)
@@ -934,7 +925,6 @@ namespace imageVSform
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
-                            Exception ex2 = ex;
                             SelectObject(hdcSrc, hOldObject);
                             DeleteObject(hBitmap);
                             grDest.ReleaseHdc(hdcDest);
@@ -962,7 +952,7 @@ namespace imageVSform
                             gra1.DrawImage(this.bufBmp, 0, 0, Width, Height);
                             gra1.DrawImage(mBmpObject.pBmp, 0, 0, Width, Height);
                             gra1.DrawImage(glitterBmp, 0, 0, Width, Height);
-                            if ((isSelect == true))
+                            if (isSelect)
                                 gra1.DrawRectangle(new Pen(Color.Red, 2), new Rectangle(0, 0, this.Width - 2, this.Height - 2));
                             gra1.Dispose();
                         }
@@ -970,7 +960,7 @@ namespace imageVSform
                         {
                             if (gra1 != null)
                             {
-                                ((IDisposable)gra1).Dispose();
+                                gra1.Dispose();
                             }
                         }
 
@@ -985,7 +975,6 @@ namespace imageVSform
                         catch (Exception ex3)
                         {
                             ProjectData.SetProjectError(ex3);
-                            Exception ex4 = ex3;
                             SelectObject(hdcSrc, hOldObject);
                             DeleteObject(hBitmap);
                             grDest.ReleaseHdc(hdcDest);
@@ -1027,7 +1016,7 @@ namespace imageVSform
                                     {
                                         if (gra != null)
                                         {
-                                            ((IDisposable)gra).Dispose();
+                                            gra.Dispose();
                                         }
                                     }
                                 }
@@ -1057,7 +1046,7 @@ namespace imageVSform
                                     {
                                         if (gra != null)
                                         {
-                                            ((IDisposable)gra).Dispose();
+                                            gra.Dispose();
                                         }
                                     }
                                 }
@@ -1080,7 +1069,7 @@ namespace imageVSform
                             {
                                 if (gra != null)
                                 {
-                                    ((IDisposable)gra).Dispose();
+                                    gra.Dispose();
                                 }
                             }
                         }
