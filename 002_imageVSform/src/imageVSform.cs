@@ -240,12 +240,12 @@ namespace imageVSform
         /// </summary>
         private void imageVSform_DragDrop(object sender, DragEventArgs e)
         {
-            string myString = e.Data.GetData(DataFormats.Text).ToString();
-            if (myString != "")
+            string path = e.Data.GetData(DataFormats.Text).ToString();
+            if (path != "")
             {
                 try
                 {
-                    this.mBmpObject.BMP = (Bitmap)Image.FromFile(myString);
+                    this.mBmpObject.BMP = (Bitmap)Image.FromFile(path);
                     this.适合大小();
                 }
                 catch (Exception ex)
@@ -738,7 +738,7 @@ namespace imageVSform
 
             if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string strMsg = null;
+                string extension = null;
                 // The folder is everything before the last directory separator of the chosen path.
                 FolderPath = OpenFileDialog1.FileName.Substring(0, OpenFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar));
                 DirectoryInfo directoryInfo = new DirectoryInfo(FolderPath + Path.DirectorySeparatorChar);
@@ -752,18 +752,18 @@ namespace imageVSform
                 {
                     // Only the last three characters are compared, after lowering them. "a.JPG"
                     // counts, but a name ending in ".jpeg" ends in "peg" and is not listed.
-                    strMsg = Strings.Right(files[i].Name, 3);
-                    strMsg = strMsg.ToLower();
-                    if (strMsg == "jpg" | strMsg == "bmp" | strMsg == "png")
+                    extension = Strings.Right(files[i].Name, 3);
+                    extension = extension.ToLower();
+                    if (extension == "jpg" | extension == "bmp" | extension == "png")
                         number = number + 1;
                 }
                 imagePath = new string[number];
                 number = 0;
                 for (int i = 0, loopTo1 = files.Length - 1; i <= loopTo1; i++)
                 {
-                    strMsg = Strings.Right(files[i].Name, 3);
-                    strMsg = strMsg.ToLower();
-                    if (strMsg == "jpg" | strMsg == "bmp" | strMsg == "png")
+                    extension = Strings.Right(files[i].Name, 3);
+                    extension = extension.ToLower();
+                    if (extension == "jpg" | extension == "bmp" | extension == "png")
                     {
                         imagePath[number] = files[i].Name;
                         number = number + 1;
