@@ -4,28 +4,6 @@ namespace FineReaderVisualComponents
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
-    public sealed class DICommandEvents_SinkHelper : DICommandEvents
-    {
-        public DICommandEvents_OnCommandEventHandler m_OnCommandDelegate;
-        public int m_dwCookie;
-
-        internal DICommandEvents_SinkHelper()
-        {
-            this.m_dwCookie = 0;
-            this.m_OnCommandDelegate = null;
-        }
-
-        public void OnCommand(MenuItemEnum MenuItem, ref bool Checked)
-        {
-            if (this.m_OnCommandDelegate != null)
-            {
-                // When no delegate is set, Checked keeps the value the component passed in.
-                this.m_OnCommandDelegate(MenuItem, out Checked);
-            }
-        }
-    }
-
     internal sealed partial class DICommandEvents_EventProvider : DICommandEvents_Event, IDisposable
     {
         private System.Collections.ArrayList m_aEventSinkHelpers;
