@@ -27,11 +27,4 @@ namespace FineReaderVisualComponents {
         [DispId(3)]
         public virtual extern void HighlightRegexp([In(), MarshalAs(UnmanagedType.BStr)] string Value);
     }
-    /// <summary>
-    /// Mode values start at zero.
-    /// </summary>
-    public enum DocumentViewerModeEnum : int {
-        DVM_Thumbnails = 0,
-        DVM_Details = 1,
-    }
 }
