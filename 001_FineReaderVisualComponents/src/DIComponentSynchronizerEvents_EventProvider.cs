@@ -26,7 +26,7 @@ namespace FineReaderVisualComponents
             // The returned connection point is stored without a null check, so a container that
             // lacks this interface shows up as a failure at Advise.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

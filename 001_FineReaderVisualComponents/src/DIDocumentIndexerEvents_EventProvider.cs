@@ -22,7 +22,7 @@ namespace FineReaderVisualComponents
             // The GUID names the event interface whose connection point the container is asked
             // for.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -37,9 +37,9 @@ namespace FineReaderVisualComponents
            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
            // Identifier of the event interface whose connection point is requested. It must match
            // the source interface the native viewer exposes, or the lookup in the next line fails.
-           System.Guid tmpGuid = new System.Guid (0x7aa78015, (short)0x1248, (short)0x47bb, (byte)0xbe, (byte)0x82, (byte)0xb8, (byte)0x74, (byte)0xb7, (byte)0xcc, (byte)0xc3, (byte)0xad);
+           System.Guid tmpGuid = new System.Guid (0x7aa78015, 0x1248, 0x47bb, 0xbe, 0x82, 0xb8, 0x74, 0xb7, 0xcc, 0xc3, 0xad);
            m_ConnectionPointContainer.FindConnectionPoint (ref tmpGuid, out tmp);
-           m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp;
+           m_ConnectionPoint = tmp;
            // A new list is made on each Init, so after a release and a later Init no sink from the
            // earlier connection is still tracked.
            m_aEventSinkHelpers = new System.Collections.ArrayList ();

@@ -18,7 +18,7 @@ namespace FineReaderVisualComponents
             // connection points.
             System.Guid tmpIID = new System.Guid(new byte[16] {180, 251, 27, 54, 82, 236, 94, 65, 148, 147, 15, 186, 40, 215, 31, 129});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

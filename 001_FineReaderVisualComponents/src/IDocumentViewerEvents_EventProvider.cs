@@ -36,7 +36,7 @@ namespace FineReaderVisualComponents
             // If the container has no connection point for this IID, the failure HRESULT comes
             // back through interop as an exception, so nothing after this line runs.
             m_ConnectionPointContainer.FindConnectionPoint (ref guid, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList ();
         }
 

@@ -53,7 +53,7 @@ namespace FineReaderVisualComponents
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out pCP);
             // The field is set only after the lookup has returned, so a failed lookup leaves
             // m_ConnectionPoint null.
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             // A new list here does not drop live helpers. Init runs only when the connection point
             // is null, and the last-removal path nulls the list at the same time.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
