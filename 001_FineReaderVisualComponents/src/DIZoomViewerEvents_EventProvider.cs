@@ -128,7 +128,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnKeyDownDelegate != null &&
-            EventSinkHelper.m_OnKeyDownDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnKeyDownDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -208,7 +208,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnKeyUpDelegate != null &&
-            EventSinkHelper.m_OnKeyUpDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnKeyUpDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -280,7 +280,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnCharDelegate != null &&
-            EventSinkHelper.m_OnCharDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnCharDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -351,7 +351,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnMouseButtonDownDelegate != null &&
-            EventSinkHelper.m_OnMouseButtonDownDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnMouseButtonDownDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -422,7 +422,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnMouseButtonUpDelegate != null &&
-            EventSinkHelper.m_OnMouseButtonUpDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnMouseButtonUpDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -493,7 +493,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnMouseDoubleClickDelegate != null &&
-            EventSinkHelper.m_OnMouseDoubleClickDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnMouseDoubleClickDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -564,7 +564,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnMouseMoveDelegate != null &&
-            EventSinkHelper.m_OnMouseMoveDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnMouseMoveDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -635,7 +635,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnMouseWheelDelegate != null &&
-            EventSinkHelper.m_OnMouseWheelDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnMouseWheelDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -705,7 +705,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnScrollDelegate != null &&
-            EventSinkHelper.m_OnScrollDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnScrollDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -775,7 +775,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnScaleDelegate != null &&
-            EventSinkHelper.m_OnScaleDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnScaleDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -846,7 +846,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnDrawDelegate != null &&
-            EventSinkHelper.m_OnDrawDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnDrawDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -917,7 +917,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnVisibleDocumentAreaChangeDelegate != null &&
-            EventSinkHelper.m_OnVisibleDocumentAreaChangeDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnVisibleDocumentAreaChangeDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -988,7 +988,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnRecognizePageDelegate != null &&
-            EventSinkHelper.m_OnRecognizePageDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnRecognizePageDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1059,7 +1059,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnRecognizeBlocksDelegate != null &&
-            EventSinkHelper.m_OnRecognizeBlocksDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnRecognizeBlocksDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1129,7 +1129,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnAnalyzePageDelegate != null &&
-            EventSinkHelper.m_OnAnalyzePageDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnAnalyzePageDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1200,7 +1200,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnAnalyzeRegionDelegate != null &&
-            EventSinkHelper.m_OnAnalyzeRegionDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnAnalyzeRegionDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1271,7 +1271,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnAnalyzeTableDelegate != null &&
-            EventSinkHelper.m_OnAnalyzeTableDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnAnalyzeTableDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1342,7 +1342,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnBlockSelectionChangedDelegate != null &&
-            EventSinkHelper.m_OnBlockSelectionChangedDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnBlockSelectionChangedDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1412,7 +1412,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnTableCellsSelectedDelegate != null &&
-            EventSinkHelper.m_OnTableCellsSelectedDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnTableCellsSelectedDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1483,7 +1483,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnToolAddBlockDelegate != null &&
-            EventSinkHelper.m_OnToolAddBlockDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnToolAddBlockDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1554,7 +1554,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnToolChangeBlockRegionDelegate != null &&
-            EventSinkHelper.m_OnToolChangeBlockRegionDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnToolChangeBlockRegionDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1625,7 +1625,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnToolDeleteBlocksDelegate != null &&
-            EventSinkHelper.m_OnToolDeleteBlocksDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnToolDeleteBlocksDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1696,7 +1696,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnToolChangeTableDelegate != null &&
-            EventSinkHelper.m_OnToolChangeTableDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnToolChangeTableDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1766,7 +1766,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnProgressDelegate != null &&
-            EventSinkHelper.m_OnProgressDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnProgressDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1837,7 +1837,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnAfterDblClickDelegate != null &&
-            EventSinkHelper.m_OnAfterDblClickDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnAfterDblClickDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1908,7 +1908,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnSelectToolDelegate != null &&
-            EventSinkHelper.m_OnSelectToolDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnSelectToolDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -1979,7 +1979,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnActivePageChangedDelegate != null &&
-            EventSinkHelper.m_OnActivePageChangedDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnActivePageChangedDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -2050,7 +2050,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnActivePageChangingDelegate != null &&
-            EventSinkHelper.m_OnActivePageChangingDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnActivePageChangingDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);
@@ -2121,7 +2121,7 @@ internal sealed partial class DIZoomViewerEvents_EventProvider : DIZoomViewerEve
 
           // Check to see if this sink helpers contains the delegate to be removed.
           if (EventSinkHelper.m_OnLockedDelegate != null &&
-            EventSinkHelper.m_OnLockedDelegate.Equals(handler) == true)
+            EventSinkHelper.m_OnLockedDelegate.Equals(handler))
           {
             // Remove the event sink helper from the event sink helper collection.
             m_aEventSinkHelpers.RemoveAt(i);

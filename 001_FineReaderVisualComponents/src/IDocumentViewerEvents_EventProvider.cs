@@ -101,7 +101,7 @@ namespace FineReaderVisualComponents
                         // matches. Sinks for other events leave this field null and are skipped,
                         // so a null value never matches anything.
                         if (sinkHelper.m_OnKeyDownDelegate == null ||
-                              sinkHelper.m_OnKeyDownDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnKeyDownDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -178,7 +178,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnKeyUpDelegate == null ||
-                              sinkHelper.m_OnKeyUpDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnKeyUpDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -243,7 +243,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnCharDelegate == null ||
-                              sinkHelper.m_OnCharDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnCharDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -308,7 +308,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnMouseButtonDownDelegate == null ||
-                              sinkHelper.m_OnMouseButtonDownDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnMouseButtonDownDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -372,7 +372,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnMouseButtonUpDelegate == null ||
-                              sinkHelper.m_OnMouseButtonUpDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnMouseButtonUpDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -436,7 +436,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnMouseDoubleClickDelegate == null ||
-                              sinkHelper.m_OnMouseDoubleClickDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnMouseDoubleClickDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -500,7 +500,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnMouseMoveDelegate == null ||
-                              sinkHelper.m_OnMouseMoveDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnMouseMoveDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -563,7 +563,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnMouseWheelDelegate == null ||
-                              sinkHelper.m_OnMouseWheelDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnMouseWheelDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -627,7 +627,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnScrollDelegate == null ||
-                              sinkHelper.m_OnScrollDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnScrollDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -691,7 +691,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnDrawDelegate == null ||
-                              sinkHelper.m_OnDrawDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnDrawDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -755,7 +755,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnPagesSelectionChangedDelegate == null ||
-                              sinkHelper.m_OnPagesSelectionChangedDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnPagesSelectionChangedDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -819,7 +819,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnActivePageChangedDelegate == null ||
-                              sinkHelper.m_OnActivePageChangedDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnActivePageChangedDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -882,7 +882,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnActivePageChangingDelegate == null ||
-                              sinkHelper.m_OnActivePageChangingDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnActivePageChangingDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -946,7 +946,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnAnalyzePagesDelegate == null ||
-                              sinkHelper.m_OnAnalyzePagesDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnAnalyzePagesDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1009,7 +1009,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnReadPagesDelegate == null ||
-                              sinkHelper.m_OnReadPagesDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnReadPagesDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1072,7 +1072,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnDeletePagesDelegate == null ||
-                              sinkHelper.m_OnDeletePagesDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnDeletePagesDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1135,7 +1135,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnEditImagesDelegate == null ||
-                              sinkHelper.m_OnEditImagesDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnEditImagesDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1198,7 +1198,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnExportPagesDelegate == null ||
-                              sinkHelper.m_OnExportPagesDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnExportPagesDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1261,7 +1261,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnRenumberPagesDelegate == null ||
-                              sinkHelper.m_OnRenumberPagesDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnRenumberPagesDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1325,7 +1325,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnSendToPagesDelegate == null ||
-                              sinkHelper.m_OnSendToPagesDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnSendToPagesDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1389,7 +1389,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnProgressDelegate == null ||
-                              sinkHelper.m_OnProgressDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnProgressDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1452,7 +1452,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnTextEditorModeChangeDelegate == null ||
-                              sinkHelper.m_OnTextEditorModeChangeDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnTextEditorModeChangeDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1516,7 +1516,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnDocumentChangedDelegate == null ||
-                              sinkHelper.m_OnDocumentChangedDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnDocumentChangedDelegate.Equals(value))
                         {
                             continue;
                         }
@@ -1580,7 +1580,7 @@ namespace FineReaderVisualComponents
                     {
                         FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper sinkHelper =  (FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if (sinkHelper.m_OnLockedDelegate == null ||
-                              sinkHelper.m_OnLockedDelegate.Equals(value) != true)
+                              !sinkHelper.m_OnLockedDelegate.Equals(value))
                         {
                             continue;
                         }

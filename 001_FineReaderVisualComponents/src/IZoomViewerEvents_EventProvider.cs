@@ -140,7 +140,7 @@ namespace FineReaderVisualComponents
                                 // Delegate equality compares target and method. A new delegate
                                 // built from the same instance method therefore matches the one
                                 // stored at add time. A null value never matches.
-                                if (((System.Boolean)(eventSinkHelper.m_OnKeyDownDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnKeyDownDelegate.Equals(value))
                                 {
                                     // The entry leaves the list before Unadvise runs. If Unadvise
                                     // throws, the exception propagates with the lock released, and
@@ -240,7 +240,7 @@ namespace FineReaderVisualComponents
                             {
                                 // The first key-up helper holding an equal delegate is unadvised.
                                 // Any later duplicates stay connected.
-                                if (((System.Boolean)(eventSinkHelper.m_OnKeyUpDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnKeyUpDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -318,7 +318,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnCharDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnCharDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnCharDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -395,7 +395,7 @@ namespace FineReaderVisualComponents
                             {
                                 // Mouse-button-down handlers are matched by delegate equality, not
                                 // by reference identity.
-                                if (((System.Boolean)(eventSinkHelper.m_OnMouseButtonDownDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnMouseButtonDownDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -469,7 +469,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnMouseButtonUpDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnMouseButtonUpDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnMouseButtonUpDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -548,7 +548,7 @@ namespace FineReaderVisualComponents
                             {
                                 // Double-click helpers registered with a null delegate are never
                                 // reached by this comparison.
-                                if (((System.Boolean)(eventSinkHelper.m_OnMouseDoubleClickDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnMouseDoubleClickDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -622,7 +622,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnMouseMoveDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnMouseMoveDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnMouseMoveDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -698,7 +698,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnMouseWheelDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnMouseWheelDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnMouseWheelDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -776,7 +776,7 @@ namespace FineReaderVisualComponents
                             {
                                 // Removing a scroll handler that was never added scans the whole
                                 // list and changes nothing.
-                                if (((System.Boolean)(eventSinkHelper.m_OnScrollDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnScrollDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -850,7 +850,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnScaleDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnScaleDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnScaleDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -925,7 +925,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnDrawDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnDrawDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnDrawDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1002,7 +1002,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnVisibleDocumentAreaChangeDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnVisibleDocumentAreaChangeDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnVisibleDocumentAreaChangeDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1077,7 +1077,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnRecognizePageDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnRecognizePageDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnRecognizePageDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1153,7 +1153,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnRecognizeBlocksDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnRecognizeBlocksDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnRecognizeBlocksDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1229,7 +1229,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnAnalyzePageDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnAnalyzePageDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnAnalyzePageDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1306,7 +1306,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnAnalyzeRegionDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnAnalyzeRegionDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnAnalyzeRegionDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1382,7 +1382,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnAnalyzeTableDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnAnalyzeTableDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnAnalyzeTableDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1458,7 +1458,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnBlockSelectionChangedDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnBlockSelectionChangedDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnBlockSelectionChangedDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1533,7 +1533,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnTableCellsSelectedDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnTableCellsSelectedDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnTableCellsSelectedDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1609,7 +1609,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnToolAddBlockDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnToolAddBlockDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnToolAddBlockDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1685,7 +1685,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnToolChangeBlockRegionDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnToolChangeBlockRegionDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnToolChangeBlockRegionDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1760,7 +1760,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnToolDeleteBlocksDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnToolDeleteBlocksDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnToolDeleteBlocksDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1836,7 +1836,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnToolChangeTableDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnToolChangeTableDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnToolChangeTableDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1912,7 +1912,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnProgressDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnProgressDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnProgressDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -1988,7 +1988,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnAfterDblClickDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnAfterDblClickDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnAfterDblClickDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -2064,7 +2064,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnSelectToolDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnSelectToolDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnSelectToolDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -2140,7 +2140,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnActivePageChangedDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnActivePageChangedDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnActivePageChangedDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -2216,7 +2216,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnActivePageChangingDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnActivePageChangingDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnActivePageChangingDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -2292,7 +2292,7 @@ namespace FineReaderVisualComponents
                             FineReaderVisualComponents.IZoomViewerEvents_SinkHelper eventSinkHelper = ((FineReaderVisualComponents.IZoomViewerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
                             if ((eventSinkHelper.m_OnLockedDelegate != null))
                             {
-                                if (((System.Boolean)(eventSinkHelper.m_OnLockedDelegate.Equals(value))) == true)
+                                if (eventSinkHelper.m_OnLockedDelegate.Equals(value))
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
