@@ -122,10 +122,10 @@ namespace FineReaderVisualComponents
                     // removed.
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
                     // An empty but non-null list exists when Advise failed right after Init. This
                     // check keeps the do-while from indexing into it.
-                    if ((0 < cookie))
+                    if ((0 < count))
                     {
                         do
                         {
@@ -149,11 +149,11 @@ namespace FineReaderVisualComponents
                                     // Only this helper's own cookie is passed, so other
                                     // subscribers keep their connections.
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
-                                    // Despite its name, cookie holds the list count read before
+                                    // count holds the list count read before
                                     // RemoveAt. A count of 1 means the list is now empty and the
                                     // connection point is released. With 3 entries, 2 remain and
                                     // the connection stays open.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         // This drops this provider's reference to the connection
                                         // point wrapper.
@@ -174,7 +174,7 @@ namespace FineReaderVisualComponents
                             // match always breaks out first.
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -230,8 +230,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -246,7 +246,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Removing the last key-up handler also releases the
                                     // connection point if no helper for any other event remains.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -257,7 +257,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -310,8 +310,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -324,7 +324,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Count 1 before removal means this character helper was the
                                     // only subscription of any kind.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -335,7 +335,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -385,8 +385,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -399,7 +399,7 @@ namespace FineReaderVisualComponents
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -410,7 +410,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -461,8 +461,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -476,7 +476,7 @@ namespace FineReaderVisualComponents
                                     // The comparison uses the count taken before RemoveAt. For
                                     // example, a list of 2 keeps its connection point after this
                                     // removal.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -487,7 +487,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -538,8 +538,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -552,7 +552,7 @@ namespace FineReaderVisualComponents
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -563,7 +563,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -614,8 +614,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -628,7 +628,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // The teardown runs only on the removal that empties the list,
                                     // never on earlier ones.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -639,7 +639,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -690,8 +690,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -704,7 +704,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // After the last mouse-wheel handler goes, a later add of any
                                     // event triggers a new lookup.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -715,7 +715,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -766,8 +766,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -780,7 +780,7 @@ namespace FineReaderVisualComponents
                                 {
                                     m_aEventSinkHelpers.RemoveAt(index);
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -791,7 +791,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -842,8 +842,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -856,7 +856,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // When the last subscription goes, both the wrapper release
                                     // and the field resets happen under the lock.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -867,7 +867,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -917,8 +917,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -932,7 +932,7 @@ namespace FineReaderVisualComponents
                                     // Only the scale of the list matters here, not which event
                                     // kind remains. One subscription to any event keeps the
                                     // connection open.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -943,7 +943,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -994,8 +994,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1008,7 +1008,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // The last visible-area helper releases the connection point
                                     // only if it was the final entry of the whole list.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1019,7 +1019,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1069,8 +1069,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1083,7 +1083,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // The count was read before RemoveAt, so 1 here means zero
                                     // entries are left.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1094,7 +1094,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1145,8 +1145,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1159,7 +1159,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Removing the block-recognition handler leaves other
                                     // block-recognition handlers connected.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1170,7 +1170,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1221,8 +1221,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1236,7 +1236,7 @@ namespace FineReaderVisualComponents
                                     // One removal detaches one page-analysis registration. A
                                     // second registration of the same delegate needs a second
                                     // call.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1247,7 +1247,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1298,8 +1298,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1312,7 +1312,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // The teardown clears both fields, so no stale connection
                                     // point survives into a later Init.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1323,7 +1323,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1374,8 +1374,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1388,7 +1388,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Reaching count 1 here means the table-analysis helper being
                                     // removed was alone in the list.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1399,7 +1399,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1450,8 +1450,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1464,7 +1464,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // After this teardown, the next add of any event performs a
                                     // new FindConnectionPoint.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1475,7 +1475,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1525,8 +1525,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1539,7 +1539,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Other helpers are left untouched. Only the one whose cookie
                                     // was stored is unadvised.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1550,7 +1550,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1601,8 +1601,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1615,7 +1615,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Removing the last add-block handler releases the connection
                                     // point only when nothing else is subscribed.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1626,7 +1626,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1677,8 +1677,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1691,7 +1691,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // With a count of 2 before removal, one helper remains and the
                                     // connection point stays in place.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1702,7 +1702,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1752,8 +1752,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1766,7 +1766,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // The delete-blocks helper is removed from the list before its
                                     // connection is dropped.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1777,7 +1777,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1828,8 +1828,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1842,7 +1842,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // A change-table handler that is not found leaves the
                                     // connection point and the list as they were.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1853,7 +1853,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1904,8 +1904,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1918,7 +1918,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // The removal that empties the list after the last progress
                                     // handler is also the one that releases the wrapper.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -1929,7 +1929,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -1980,8 +1980,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -1994,7 +1994,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Only the first equal after-double-click delegate is detached
                                     // per call.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -2005,7 +2005,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -2056,8 +2056,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -2070,7 +2070,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Count 1 before removal marks the final tool-selection helper
                                     // as the last subscription of any kind.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -2081,7 +2081,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -2132,8 +2132,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -2146,7 +2146,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // After this teardown, an active-page-changed add starts again
                                     // from Init.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -2157,7 +2157,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -2208,8 +2208,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -2222,7 +2222,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Only the removal that leaves the list empty releases the
                                     // connection point.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -2233,7 +2233,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
@@ -2284,8 +2284,8 @@ namespace FineReaderVisualComponents
                 {
                     int index = 0;
                     // Walk connection point array to find the matching connection
-                    int cookie = m_aEventSinkHelpers.Count;
-                    if ((0 < cookie))
+                    int count = m_aEventSinkHelpers.Count;
+                    if ((0 < count))
                     {
                         do
                         {
@@ -2298,7 +2298,7 @@ namespace FineReaderVisualComponents
                                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                     // Removing the final lock handler when nothing else is
                                     // subscribed drops the connection point and the list.
-                                    if ((cookie == 1))
+                                    if ((count == 1))
                                     {
                                         System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
@@ -2309,7 +2309,7 @@ namespace FineReaderVisualComponents
                             }
                             index = (index + 1);
                         }
-                        while ((index < cookie));
+                        while ((index < count));
                     }
                 }
             }
