@@ -30,70 +30,60 @@ namespace FineReaderVisualComponents
         {
             add
             {
-                try {
-                    lock (this)
-                    {
-                        // The connection point is looked up lazily on the first add and again
-                        // after the last handler has been removed.
-                        if (m_ConnectionPoint == null)
-                        {
-                            Init();
-                        }
-
-                        DIDocumentIndexerEvents_SinkHelper sinkHelper = new DIDocumentIndexerEvents_SinkHelper();
-                        int cookie = 0;
-                        // Each handler gets its own sink and its own Advise cookie, so Unadvise
-                        // can later detach that handler alone.
-                        m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                        sinkHelper.m_dwCookie = cookie;
-                        sinkHelper.m_OnClickDelegate = value;
-                        m_aEventSinkHelpers.Add(sinkHelper);
-                    }
-                }
-                finally
+                lock (this)
                 {
+                    // The connection point is looked up lazily on the first add and again
+                    // after the last handler has been removed.
+                    if (m_ConnectionPoint == null)
+                    {
+                        Init();
+                    }
+
+                    DIDocumentIndexerEvents_SinkHelper sinkHelper = new DIDocumentIndexerEvents_SinkHelper();
+                    int cookie = 0;
+                    // Each handler gets its own sink and its own Advise cookie, so Unadvise
+                    // can later detach that handler alone.
+                    m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                    sinkHelper.m_dwCookie = cookie;
+                    sinkHelper.m_OnClickDelegate = value;
+                    m_aEventSinkHelpers.Add(sinkHelper);
                 }
             }
 
             remove
             {
-                try {
-                    lock (this)
+                lock (this)
+                {
+                    // A null list means no add has run yet, or the last handler was already
+                    // removed.
+                    if (m_aEventSinkHelpers != null)
                     {
-                        // A null list means no add has run yet, or the last handler was already
-                        // removed.
-                        if (m_aEventSinkHelpers != null)
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
                         {
-                            int count = m_aEventSinkHelpers.Count;
-                            for (int index = 0; index < count; index++)
+                            // The cast holds because only the add accessor fills this list,
+                            // always with sink helpers.
+                            DIDocumentIndexerEvents_SinkHelper sinkHelper = (DIDocumentIndexerEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnClickDelegate != null && sinkHelper.m_OnClickDelegate.Equals(value))
                             {
-                                // The cast holds because only the add accessor fills this list,
-                                // always with sink helpers.
-                                DIDocumentIndexerEvents_SinkHelper sinkHelper = (DIDocumentIndexerEvents_SinkHelper)m_aEventSinkHelpers[index];
-                                if (sinkHelper.m_OnClickDelegate != null && sinkHelper.m_OnClickDelegate.Equals(value))
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                // count was read before RemoveAt, so 1 means the list is now
+                                // empty; the connection point is released and both fields
+                                // cleared, so the next add calls Init again.
+                                if (count == 1)
                                 {
-                                    m_aEventSinkHelpers.RemoveAt(index);
-                                    m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                    // count was read before RemoveAt, so 1 means the list is now
-                                    // empty; the connection point is released and both fields
-                                    // cleared, so the next add calls Init again.
-                                    if (count == 1)
-                                    {
-                                        Marshal.ReleaseComObject(m_ConnectionPoint);
-                                        m_ConnectionPoint = null;
-                                        m_aEventSinkHelpers = null;
-                                    }
-
-                                    // Only the first sink whose delegate equals the value is
-                                    // removed; adding the same handler twice needs two removes.
-                                    break;
+                                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
                                 }
+
+                                // Only the first sink whose delegate equals the value is
+                                // removed; adding the same handler twice needs two removes.
+                                break;
                             }
                         }
                     }
-                }
-                finally
-                {
                 }
             }
         }
