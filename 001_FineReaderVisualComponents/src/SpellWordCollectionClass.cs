@@ -5,8 +5,8 @@ namespace FineReaderVisualComponents
 {
 	/// Class FineReaderVisualComponents.SpellWordCollectionClass
 	[ComImport]
-	[TypeLibType(((short)2))]
-	[ClassInterface(((short)0))]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("CA112451-08DE-44B6-9140-AADC14836646")]
 	public class SpellWordCollectionClass : ISpellWordCollection, SpellWordCollection
 	{

@@ -5,10 +5,10 @@ namespace FineReaderVisualComponents
 {
 	/// Class FineReaderVisualComponents.TextEditorClass
 	[ComImport]
-	[ClassInterface(((short)0))]
+	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("FineReaderVisualComponents.DITextEditorEvents\0FineReaderVisualComponents.ITextEditorEvents\0\0")]
 	[Guid("A7553EBB-4743-46E6-9FD3-9B419E8CD3E3")]
-	[TypeLibType(((short)2))]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public partial class TextEditorClass : ITextEditor, TextEditor, DITextEditorEvents_Event
 	{
 		/// Method ShowBlock

@@ -5,10 +5,10 @@ namespace FineReaderVisualComponents
 {
 	/// Class FineReaderVisualComponents.TextValidatorClass
 	[ComImport]
-	[ClassInterface(((short)0))]
+	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("FineReaderVisualComponents.DITextValidatorEvents\0FineReaderVisualComponents.ITextValidatorEvents\0\0")]
 	[Guid("69AD2BE9-FB79-4364-BFDC-06B562C2AEED")]
-	[TypeLibType(((short)2))]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public partial class TextValidatorClass : ITextValidator, TextValidator, DITextValidatorEvents_Event
 	{
 		/// Method Spell

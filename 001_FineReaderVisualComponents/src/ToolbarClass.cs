@@ -6,7 +6,7 @@ namespace FineReaderVisualComponents
 	/// Class FineReaderVisualComponents.ToolbarClass
 	[ComImport]
 	[Guid("7842B1BE-629E-4316-9FA0-AA9120916CDD")]
-	[ClassInterface(((short)0))]
+	[ClassInterface(ClassInterfaceType.None)]
 	public class ToolbarClass : IToolbar, Toolbar
 	{
 		/// <summary>

@@ -5,9 +5,9 @@ namespace FineReaderVisualComponents
 {
 	/// Class FineReaderVisualComponents.ZoomViewerClass
 	[ComImport]
-	[TypeLibType(((short)2))]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComSourceInterfaces("FineReaderVisualComponents.DIZoomViewerEvents\0FineReaderVisualComponents.IZoomViewerEvents\0\0")]
-	[ClassInterface(((short)0))]
+	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("B7B8B5FB-6970-4509-84D9-4513620B3599")]
 	public partial class ZoomViewerClass : IZoomViewer, ZoomViewer, DIZoomViewerEvents_Event
 	{
