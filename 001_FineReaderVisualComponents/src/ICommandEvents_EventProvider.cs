@@ -15,8 +15,8 @@ namespace FineReaderVisualComponents
         private void Init()
         {
             IConnectionPoint pCP;
-            Guid CLSID_ICommandEvents = new Guid(new byte[] { 0xc1, 0x08, 0x9c, 0xdf, 0xe7, 0xaf, 0x1d, 0x4e, 0x85, 0xe4, 0x72, 0xf5, 0x0f, 0xb0, 0x87, 0x79 }); // {DF9C08C1-AFE7-4E1D-85E4-72F50FB08779}
-            m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_ICommandEvents, out pCP);
+            Guid IID_ICommandEvents = new Guid(new byte[] { 0xc1, 0x08, 0x9c, 0xdf, 0xe7, 0xaf, 0x1d, 0x4e, 0x85, 0xe4, 0x72, 0xf5, 0x0f, 0xb0, 0x87, 0x79 }); // {DF9C08C1-AFE7-4E1D-85E4-72F50FB08779}
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_ICommandEvents, out pCP);
             m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
@@ -74,9 +74,9 @@ namespace FineReaderVisualComponents
             }
         }
 
-        public ICommandEvents_EventProvider(object ConnectionPointContainer_Renamed)
+        public ICommandEvents_EventProvider(object ConnectionPointContainer)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)ConnectionPointContainer_Renamed;
+            m_ConnectionPointContainer = (IConnectionPointContainer)ConnectionPointContainer;
         }
 
         public void Dispose() 
