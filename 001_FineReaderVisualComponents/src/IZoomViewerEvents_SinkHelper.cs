@@ -70,8 +70,8 @@ namespace FineReaderVisualComponents
         public IZoomViewerEvents_OnLockedEventHandler m_OnLockedDelegate;
 
         /// <summary>
-        /// The provider types shown here do not use this helper, so it is advised and this cookie
-        /// is set by code elsewhere.
+        /// IZoomViewerEvents_EventProvider advises this helper and keeps the cookie Advise returns
+        /// here, for its remove to hand to Unadvise.
         /// </summary>
         public int m_dwCookie;
 
