@@ -60,9 +60,9 @@ namespace FineReaderVisualComponents
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int num = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if (0 < num)
+                    if (0 < count)
                     {
                         while (true)
                         {
@@ -76,10 +76,10 @@ namespace FineReaderVisualComponents
                                 // Unadvise still leaves the sink unlisted and its delegate
                                 // unreachable from later removals.
                                 this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                // Count was read before RemoveAt, so num greater than 1 means
+                                // Count was read before RemoveAt, so count greater than 1 means
                                 // other sinks remain and the shared connection point must stay
                                 // open.
-                                if (1 < num)
+                                if (1 < count)
                                 {
                                     break;
                                 }
@@ -91,7 +91,7 @@ namespace FineReaderVisualComponents
                                 break;
                             }
                             index++;
-                            if (index >= num)
+                            if (index >= count)
                             {
                                 break;
                             }

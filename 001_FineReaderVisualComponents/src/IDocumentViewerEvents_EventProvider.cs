@@ -60,12 +60,12 @@ namespace FineReaderVisualComponents
                 // Each handler gets its own sink and its own cookie, so removing one handler never
                 // disconnects another.
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
+                int cookie = 0;
                 // If Advise throws, the helper is never added to the list and the finally still
                 // releases the lock. The cookie returned here is the only way to Unadvise this
                 // sink later.
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 // The delegate is set only after Advise has returned, so for a short moment the
                 // sink is connected while this field is still null.
                 helper.m_OnKeyDownDelegate = value;
@@ -150,9 +150,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnKeyUpDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -215,9 +215,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnCharDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -280,9 +280,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnMouseButtonDownDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -344,9 +344,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnMouseButtonUpDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -408,9 +408,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnMouseDoubleClickDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -472,9 +472,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnMouseMoveDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -536,9 +536,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnMouseWheelDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -599,9 +599,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnScrollDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -664,9 +664,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnDrawDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -727,9 +727,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnPagesSelectionChangedDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -791,9 +791,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnActivePageChangedDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -855,9 +855,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnActivePageChangingDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -918,9 +918,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnAnalyzePagesDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -982,9 +982,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnReadPagesDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1045,9 +1045,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnDeletePagesDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1108,9 +1108,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnEditImagesDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1171,9 +1171,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnExportPagesDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1234,9 +1234,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnRenumberPagesDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1297,9 +1297,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnSendToPagesDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1362,9 +1362,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnProgressDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1425,9 +1425,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnTextEditorModeChangeDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1488,9 +1488,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnDocumentChangedDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
@@ -1552,9 +1552,9 @@ namespace FineReaderVisualComponents
                     Init ();
                 }
                 FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper helper =  new FineReaderVisualComponents.IDocumentViewerEvents_SinkHelper();
-                int num = 0;
-                m_ConnectionPoint.Advise (helper, out num);
-                helper.m_dwCookie = num;
+                int cookie = 0;
+                m_ConnectionPoint.Advise (helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnLockedDelegate = value;
                 m_aEventSinkHelpers.Add (helper);
             }
